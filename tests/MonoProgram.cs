@@ -7,8 +7,8 @@ namespace Tests
 {
     /// <summary>
     /// Runs a program built beside the tests as a user would under Mono: a mono process with
-    /// MONO_IOMAP=all, so the code's backslash paths resolve. DISPLAY is removed, so a message
-    /// box ends the process instead of waiting to be dismissed.
+    /// MONO_IOMAP=all, so the code's backslash paths resolve. Setup's wait loop pumps Windows Forms
+    /// messages, which needs a display: the tests run under xvfb-run.
     /// </summary>
     internal static class MonoProgram
     {
@@ -19,7 +19,6 @@ namespace Tests
             start.UseShellExecute = false;
             start.WorkingDirectory = workingDirectory;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            start.EnvironmentVariables.Remove("DISPLAY");
             if (home != null)
             {
                 start.EnvironmentVariables["HOME"] = home;
