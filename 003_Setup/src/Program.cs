@@ -47,7 +47,9 @@ namespace Setup {
             }
             // A null process counts as success (0), so a launch that yields no process never stops
             // the install.
-            return p != null ? p.ExitCode : 0;
+            var exitCode = p != null ? p.ExitCode : 0;
+            p?.Dispose();
+            return exitCode;
         }
 
         public static void Copy(DirectoryInfo source, DirectoryInfo target) {
