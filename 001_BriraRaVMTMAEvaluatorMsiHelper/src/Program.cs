@@ -111,9 +111,8 @@ namespace BriraRa.VMTMAEvaluator.MsiHelper
         {
             string CommonApplicationDataPath =
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string regToolLocation = CommonApplicationDataPath + @"\BriraRa\VM Slide Explorer" +
-                                     @" Common\BriraRa.VMSlideExplorer.PlugReg.exe";
-            return regToolLocation;
+            return CommonApplicationDataPath + @"\BriraRa\VM Slide Explorer" +
+                   @" Common\BriraRa.VMSlideExplorer.PlugReg.exe";
         }
     }
 }
