@@ -132,68 +132,68 @@ namespace BriraRa.SEPluginBase
 					break;
 				// CurrentCase is set before both handlers run. The case-specific handler runs
 				// first, then the general change handler.
-				case (int)Interface.HostMessages.CaseOpen:
+				case (int)HostMessages.CaseOpen:
 					currentCase = (CaseProperties)msg.HParam;
 					OnCaseOpened( (EventArgs)msg.LParam );
 					OnCurrentCaseChanged( (EventArgs)msg.LParam );
 					break;
 				// CurrentCase is null by the time the close handlers run.
-				case (int)Interface.HostMessages.CaseClose:
+				case (int)HostMessages.CaseClose:
 					currentCase = null;
 					OnCaseClosed( (EventArgs)msg.LParam );
 					OnCurrentCaseChanged( (EventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.SlideOpen:
+				case (int)HostMessages.SlideOpen:
 					currentSlide = (SlideProperties)msg.HParam;
 					OnSlideOpened( (EventArgs)msg.LParam );
 					OnCurrentSlideChanged( (EventArgs)msg.LParam );
 					break;
 				// CurrentSlide is cleared before both handlers run.
-				case (int)Interface.HostMessages.SlideClose:
+				case (int)HostMessages.SlideClose:
 					currentSlide = null;
 					OnSlideClosed( (EventArgs)msg.LParam );
 					OnCurrentSlideChanged( (EventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.OpenConnectedFile:
+				case (int)HostMessages.OpenConnectedFile:
 					OnOpenConnectedFile( (OpenConnectedFileEventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.LoadImagePart:
+				case (int)HostMessages.LoadImagePart:
 					OnLoadImagePart( (LoadImagePartEventArgs)msg.LParam );
 					break;
 				// The SlideActionBegin code goes to OnResumeNavigation.
-				case (int)Interface.HostMessages.SlideActionBegin:
+				case (int)HostMessages.SlideActionBegin:
 					OnResumeNavigation( (EventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.SlideActionContext:
+				case (int)HostMessages.SlideActionContext:
 					slidePresentationContext = (SlidePresentationContext)msg.HParam;
 					OnSlidePresentationContextChanged( (EventArgs)msg.LParam );
 					break;
 				// Accepted and ignored; no handler is called.
-				case (int)Interface.HostMessages.SlideActionFocus:
+				case (int)HostMessages.SlideActionFocus:
 					break;
-				case (int)Interface.HostMessages.SlideActionMove:
+				case (int)HostMessages.SlideActionMove:
 					currentDetail = (SlideDetail)msg.HParam;
 					OnCurrentDetailChanged( (EventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.SlideActionNavigate:
+				case (int)HostMessages.SlideActionNavigate:
 					OnNavigate( (NavigationEventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.SlideActionNavigated:
+				case (int)HostMessages.SlideActionNavigated:
 					OnNavigated( (EventArgs)msg.LParam );
 					break;
 				// SlideActionNavigating goes to OnBeforeNavigate, and
 				// SlideActionNavigationCanceled goes to OnAfterNavigate.
-				case (int)Interface.HostMessages.SlideActionNavigating:
+				case (int)HostMessages.SlideActionNavigating:
 					OnBeforeNavigate( (NavigationEventArgs)msg.LParam );
 					break;
-				case (int)Interface.HostMessages.SlideActionNavigationCanceled:
+				case (int)HostMessages.SlideActionNavigationCanceled:
 					OnAfterNavigate( (NavigationEventArgs)msg.LParam );
 					break;
 				case (int)HostMessages.CmdKey:
 					msg.Result = ProcessCmdKey( (Keys)msg.LParam );
 					break;
 				// The SlideActionPause code goes to OnSuspendNavigation.
-				case (int)Interface.HostMessages.SlideActionPause:
+				case (int)HostMessages.SlideActionPause:
 					OnSuspendNavigation( (EventArgs)msg.LParam );
 					break;
 				case (int)HostMessages.KeyUp:
